@@ -19,32 +19,12 @@ namespace ASP
 using HC.Web;
 using HC.Web.Controllers;
 using HC.Web.Models;
-using HC.Web.Models.AuditLogModels;
 using HC.Web.Models.CResource;
-using HC.Web.Models.CloudServiceCategory;
-using HC.Web.Models.CloudService;
-using HC.Web.Models.Common;
-using HC.Web.Models.Coupon;
-using HC.Web.Models.Currency;
-using HC.Web.Models.Customer;
-using HC.Web.Models.Forecast;
-using HC.Web.Models.Location;
-using HC.Web.Models.Service;
-using HC.Web.Models.ServiceCriteria;
 using HC.Web.Models.Plan;
 using HC.Web.Models.Resource;
-using HC.Web.Models.Role;
-using HC.Web.Models.Search;
 using HC.Web.Models.Shared;
-using HC.Web.Models.ShareForm;
-using HC.Web.Models.Subscriber;
-using HC.Web.Models.SubscriberEquipment;
-using HC.Web.Models.SubscriberEquipmentCategory;
-using HC.Web.Models.Subscription;
-using HC.Web.Models.User;
 using HC.Web.Models.Provider;
 using HC.Model;
-using HC.Service; 
     
     #line 2 "..\..\Areas\Plan\Views\Plan\PlanResources.cshtml"
     
@@ -67,11 +47,11 @@ public class _Page_Views_Plan_PlanResources_cshtml : System.Web.Mvc.WebViewPage<
 #pragma warning disable 1998
 #line 1 "..\..\Areas\Plan\Views\Plan\PlanResources.cshtml"
 
-    protected global_asax ApplicationInstance
+    protected global::BRARENEX.Web.global_asax ApplicationInstance
     {
         get
         {
-            return (global_asax)this.Context.ApplicationInstance;
+            return (global::BRARENEX.Web.global_asax)this.Context.ApplicationInstance;
         }
     }
     #line default

@@ -1,0 +1,1 @@
+<%@ Application Inherits="BRARENEX.Web.global_asax" Language="C#" %>
