@@ -90,10 +90,9 @@ public class _Page_Views_Plan_PlanResources_cshtml : System.Web.Mvc.WebViewPage<
 
                 if (keyType == ResourceTypesEnum.system.ToString())
                 {
-                    // Distinct runs on the (ServerRoleTypes, DisplayIndex) pair. If one role
-                    // carries two DisplayIndex values it yields two entries, and its section is
-                    // written once per entry.
-                    var serverRolesByType = resources.Select(r => new { r.ServerRoleTypes, r.DisplayIndex }).Distinct().ToList();
+                    // One entry per role, with the lowest DisplayIndex of its resources, so each
+                    // role's section is written once.
+                    var serverRolesByType = resources.GroupBy(r => r.ServerRoleTypes).Select(g => new { ServerRoleTypes = g.Key, DisplayIndex = g.Min(r => r.DisplayIndex) }).ToList();
 
                     // The DisplayIndex order decides the top-to-bottom order of the role sections
                     // on the page.
@@ -855,11 +854,10 @@ WriteLiteralTo(__razor_helper_writer, ">\r\n                                    
 
 WriteLiteralTo(__razor_helper_writer, " type=\"text\"");
 
-// The min check runs on blur and the max check on each keypress. Keypress fires before the new
-// character lands, so the max check sees the previous value.
+// The min check runs on blur and the max check on each keyup, once the typed character has landed.
 WriteLiteralTo(__razor_helper_writer, " onblur=\" CheckMinVal(this); \"");
 
-WriteLiteralTo(__razor_helper_writer, " onkeypress=\" CheckMaxVal(this); \"");
+WriteLiteralTo(__razor_helper_writer, " onkeyup=\" CheckMaxVal(this); \"");
 
 // Every quantity input shares id and name "Qty". data-resid is what ties each value back to its
 // resource.
@@ -1050,10 +1048,9 @@ WriteLiteralTo(__razor_helper_writer, ">\r\n");
                             // section needs ViewBag.PlanDetail set.
                             if (planDetail.Resources != null)
                             {
-                                // This match uses DisplayName and does not look at IsComposite.
-                                // The quantity prefill below matches on IsComposite and
-                                // CompositeResourceId instead, so the two can disagree.
-                                var selRes = planDetail.Resources.FirstOrDefault(item => item.DisplayName == keyRecource.DisplayName);
+                                // Matched as the quantity prefill below matches: on IsComposite
+                                // and CompositeResourceId.
+                                var selRes = planDetail.Resources.FirstOrDefault(item => item.IsComposite && item.ResourceId == keyRecource.CompositeResourceId);
                                 isCompositeSelected = (selRes != null) && (selRes.Quantity > 0 || selRes.Quantity == -1);
                             }
 
@@ -1262,7 +1259,7 @@ WriteLiteralTo(__razor_helper_writer, " onblur=\" CheckMinVal(this); \"");
 
 WriteLiteralTo(__razor_helper_writer, " style=\"min-width: 100px;\"");
 
-WriteLiteralTo(__razor_helper_writer, " onkeypress=\" CheckMaxVal(this); \"");
+WriteLiteralTo(__razor_helper_writer, " onkeyup=\" CheckMaxVal(this); \"");
 
 WriteLiteralTo(__razor_helper_writer, " data-resid=\"");
 

@@ -83,6 +83,8 @@ namespace Templates.Tests
             Assert.Contains("value=\"Paris\"", html);
             Assert.Contains("$('#City.auto-complete').autocomplete({", html);
             Assert.Contains("source: \"/cities\"", html);
+            var nested = Html(new Form { Owner = new Profile() }).EditorFor(m => m.Owner.FullName, "AutoComplete", new { source = "/people" }).ToHtmlString();
+            Assert.Contains("$('#Owner_FullName.auto-complete').autocomplete({", nested);
         }
 
         [Fact]

@@ -32,9 +32,9 @@ namespace ASP {
                 // ViewData["source"] must be set by the caller; if it is missing, ToString throws
                 // here before anything is written.
                 string Source       = ViewData["source"].ToString();
-                // The field prefix forms the element id used in the script selector, so this
-                // template only binds when the input's rendered id matches this prefix.
-                string ModelName    = ViewData.TemplateInfo.HtmlFieldPrefix;
+                // The input's rendered id (the field prefix with dots as underscores) forms the
+                // script selector.
+                string ModelName    = ViewData.TemplateInfo.GetFullHtmlFieldId("");
             
             #line default
             #line hidden
