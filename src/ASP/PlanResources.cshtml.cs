@@ -338,8 +338,8 @@ public class _Page_Views_Plan_PlanResources_cshtml : System.Web.Mvc.WebViewPage<
                     // "1" for the header checkbox, and cateRole alone for the body div.
                     // ToggleResources, ExcludeAll and SetAllAsUnlimited all depend on this
                     // pattern.
-                    var connectionAreaId = cateRole + "head";
-                    var resSectiont = cateRole + "1";
+                    var resSectionId = cateRole + "head";
+                    var resCheckboxId = cateRole + "1";
 
                     // When the section is hidden, nothing at all is written for it, including its
                     // quantity inputs.
@@ -360,7 +360,7 @@ WriteLiteralTo(__razor_helper_writer, " class=\"panel-group   res-section\"");
 WriteAttributeTo(__razor_helper_writer, "id", Tuple.Create(" id=\"", 3772), Tuple.Create("\"", 3785)
             
             #line 300 "..\..\Areas\Plan\Views\Plan\PlanResources.cshtml"
-, Tuple.Create(Tuple.Create("", 3777), Tuple.Create<System.Object, System.Int32>(connectionAreaId
+, Tuple.Create(Tuple.Create("", 3777), Tuple.Create<System.Object, System.Int32>(resSectionId
             
             #line default
             #line hidden
@@ -414,7 +414,7 @@ WriteLiteralTo(__razor_helper_writer, ">\r\n                                    
 WriteAttributeTo(__razor_helper_writer, "id", Tuple.Create(" id=\"", 4249), Tuple.Create("\"", 4261)
             
             #line 308 "..\..\Areas\Plan\Views\Plan\PlanResources.cshtml"
-, Tuple.Create(Tuple.Create("", 4254), Tuple.Create<System.Object, System.Int32>(resSectiont
+, Tuple.Create(Tuple.Create("", 4254), Tuple.Create<System.Object, System.Int32>(resCheckboxId
             
             #line default
             #line hidden
@@ -465,7 +465,7 @@ WriteLiteralTo(__razor_helper_writer, "                                    <labe
 WriteAttributeTo(__razor_helper_writer, "id", Tuple.Create(" id=\"", 4770), Tuple.Create("\"", 4782)
             
             #line 322 "..\..\Areas\Plan\Views\Plan\PlanResources.cshtml"
-, Tuple.Create(Tuple.Create("", 4775), Tuple.Create<System.Object, System.Int32>(resSectiont
+, Tuple.Create(Tuple.Create("", 4775), Tuple.Create<System.Object, System.Int32>(resCheckboxId
             
             #line default
             #line hidden
@@ -1002,7 +1002,7 @@ WriteLiteralTo(__razor_helper_writer, "                            </table>\r\n\
                     // to reach the body.
                     var resources = ((List<CResourceModel>)roleResources);
 
-                    var connectionAreaId = "composite1";
+                    var resCheckboxId = "composite1";
 
 
             
@@ -1040,7 +1040,7 @@ WriteLiteralTo(__razor_helper_writer, ">\r\n");
 
                         // The composite header opens checked if any composite resource has a saved
                         // quantity above 0 or of -1.
-                        foreach (var keyRecource in resources)
+                        foreach (var keyResource in resources)
                         {
                             var isCompositeSelected = false;
 
@@ -1050,7 +1050,7 @@ WriteLiteralTo(__razor_helper_writer, ">\r\n");
                             {
                                 // Matched as the quantity prefill below matches: on IsComposite
                                 // and CompositeResourceId.
-                                var selRes = planDetail.Resources.FirstOrDefault(item => item.IsComposite && item.ResourceId == keyRecource.CompositeResourceId);
+                                var selRes = planDetail.Resources.FirstOrDefault(item => item.IsComposite && item.ResourceId == keyResource.CompositeResourceId);
                                 isCompositeSelected = (selRes != null) && (selRes.Quantity > 0 || selRes.Quantity == -1);
                             }
 
@@ -1076,7 +1076,7 @@ WriteLiteralTo(__razor_helper_writer, ">\r\n                            <label>\
 WriteAttributeTo(__razor_helper_writer, "id", Tuple.Create(" id=\"", 14863), Tuple.Create("\"", 14876)
             
             #line 504 "..\..\Areas\Plan\Views\Plan\PlanResources.cshtml"
-, Tuple.Create(Tuple.Create("", 14868), Tuple.Create<System.Object, System.Int32>(connectionAreaId
+, Tuple.Create(Tuple.Create("", 14868), Tuple.Create<System.Object, System.Int32>(resCheckboxId
             
             #line default
             #line hidden
