@@ -70,7 +70,7 @@ public class _Page_Views_Plan_PlanResources_cshtml : System.Web.Mvc.WebViewPage<
             // Only true when every non-empty role across the general resources is the Exchange
             // server role. It is passed as ishideGeneralResource for non-system types, so the
             // bandwidth row is left out of those sections.
-            var isExchangeOnlyServerRole = serverRoles.Contains(RoleTypesEnum.EXCHANGESERVER.ToString().ToLowerInvariant()) && serverRoles.ToList().Count() == 1;
+            var isExchangeOnlyServerRole = serverRoles.Contains(RoleTypesEnum.EXCHANGESERVER.ToString().ToLowerInvariant()) && serverRoles.Count == 1;
             
 
 
@@ -78,7 +78,7 @@ public class _Page_Views_Plan_PlanResources_cshtml : System.Web.Mvc.WebViewPage<
             // Only true when the Microsoft Online role is the sole non-empty role. It is passed as
             // ishideResourceSection for non-system types, so those whole sections are not
             // rendered.
-            var isMsonlineOnlyServerRole = serverRoles.Contains(RoleTypesEnum.MSONLINE.ToString().ToLowerInvariant()) && serverRoles.ToList().Count() == 1;
+            var isMsonlineOnlyServerRole = serverRoles.Contains(RoleTypesEnum.MSONLINE.ToString().ToLowerInvariant()) && serverRoles.Count == 1;
 
             foreach (var itemByType in gResByType)
             {
@@ -700,7 +700,7 @@ WriteLiteralTo(__razor_helper_writer, "                                         
                                                 OnChange = "Plan.TogglePlanResources('#Providers" + cateRole + "');",
                                                 OnComplete = "Plan.TogglePlanResources('#Providers" + cateRole + "',1);",
                                                 CssClass = "form-control-min",
-                                                SelValue = @selectedValue,
+                                                SelValue = selectedValue,
                                                 IsDisabled = isDisable,
                                             }));
 
