@@ -34,7 +34,7 @@ namespace ASP {
                 string Source       = ViewData["source"].ToString();
                 // The input's rendered id (the field prefix with dots as underscores) forms the
                 // script selector.
-                string ModelName    = ViewData.TemplateInfo.GetFullHtmlFieldId("");
+                string Id           = ViewData.TemplateInfo.GetFullHtmlFieldId("");
             
             #line default
             #line hidden
@@ -52,7 +52,7 @@ Write(Html.TextBox("", ViewData.TemplateInfo.FormattedModelValue, new {@class="f
 WriteLiteral("\r\n\r\n<script>\r\n    $(function () {\r\n        $(\'#");
             
             #line 10 "..\..\Views\Shared\EditorTemplates\AutoComplete.cshtml"
-         Write(ModelName);
+         Write(Id);
 
             
             #line default
